@@ -8,9 +8,9 @@ public class CamionManejo : MonoBehaviour {
 	
 	public Transform CenterOfMass;
 	public kontrolmobile volante;
-	public PedalAcelerador pedalAcelerador;
-	public PedalFreno pedalFreno;
-	public PalancaCambios palancaCambios;
+	public arabakontroleri pedalAcelerador;
+	public arabakontroleri pedalFreno;
+	public arabakontroleri palancaCambios;
 	public WheelCollider FrontLeftWheel;
 	public WheelCollider FrontRightWheel;
 	public WheelCollider backLeftWheel;
@@ -60,8 +60,8 @@ public class CamionManejo : MonoBehaviour {
 			FrontRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward * (1.0f);
 			
 			if (rigidbody.velocity.magnitude > MaxSpeedFwd) {
-				backLeftWheel.motorTorque = 0;
-				backRightWheel.motorTorque = 0;
+				FrontLeftWheel.motorTorque = 0;
+				FrontRightWheel.motorTorque = 0;
 			}
 		}
 		

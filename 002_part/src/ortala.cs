@@ -11,6 +11,8 @@ public Transform indir;
 public Transform kapat;
 public GUIText baslik;
 public GUIText loading;
+// The address whose answer counts as a connection.
+public string adres = "http://www.google.com";
 
 public virtual void  Start (){
 	// Without a connection the scene goes straight to "anasayfaa" and the dialog is never shown.
@@ -37,7 +39,7 @@ public virtual bool  CheckForInternetConnection (){
 	{
 		using(WebClient client = new WebClient())
 		{
-			using(Stream stream = client.OpenRead("http://www.google.com"))
+			using(Stream stream = client.OpenRead(adres))
 			{
 				return true;
 			}

@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// What LoadAd asks the ad network for; no targeting is set.
+    /// </summary>
+    public class AdRequest
+    {
+    }
+}
