@@ -51,7 +51,7 @@ namespace UnityEngine
 			time = 0;
 			levelToLoad = null;
 			gui.Clear();
-			Input.Clear();
+			Input.Reset();
 		}
 
 		/// <summary>Replaces the scene's objects by those the loader builds for name.</summary>

@@ -53,6 +53,12 @@ namespace UnityEngine
 			lastMouse = mousePosition;
 		}
 
+		internal static void Reset()
+		{
+			mousePosition = lastMouse = default;
+			Clear();
+		}
+
 		internal static void Clear()
 		{
 			touches = new Touch[0];
