@@ -67,6 +67,7 @@ public static class Sahneler
 		var panel = new GameObject("Resultado");
 		panel.active = false;
 		PanelBoton(panel, "kutu", Boton1.kutu);
+		PanelBoton(panel, "yildiz", Boton1.yildiz);
 		var lm = new GameObject("LevelManager").AddComponent<LevelManager>();
 		foreach (Boton tipo in Enum.GetValues<Boton>())
 		{

@@ -243,6 +243,7 @@ public class Parca002Testleri : Sahne
 		Assert.Equal(new Rect(555, 180, kare, kare), Bul<GUITexture>("repetir").pixelInset);
 		Assert.Equal(new Rect(640 + 142, 180, kare, kare), Bul<GUITexture>("siguiente").pixelInset);
 		Assert.Equal(new Rect(640 - 1280 / 3.5f, 720 / 5f, 1280 / 1.7f, 720 / 1.5f), Bul<GUITexture>("kutu").pixelInset);
+		Assert.Equal(new Rect(640 - 1280 / 7.5f, 360 + 720 / 25f, 1280 / 3.5f, 1280 / 11f), Bul<GUITexture>("yildiz").pixelInset);
 		Assert.Equal(new Rect(2, 720 - 720 / 3.5f, 1280 / 12f, 1280 / 12f), Bul<GUITexture>("cameraa").pixelInset);
 	}
 

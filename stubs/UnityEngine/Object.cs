@@ -17,11 +17,6 @@ namespace UnityEngine
 		{
 			return !ReferenceEquals(o, null) && !o.destroyed;
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public class GameObject : Object
