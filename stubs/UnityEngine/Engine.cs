@@ -34,7 +34,7 @@ namespace UnityEngine
 		static string levelToLoad;
 
 		/// <summary>Scaled time since the start, in seconds.</summary>
-		public static double time;
+		internal static double time;
 
 		/// <summary>Builds the objects of the named scene; set by the host.</summary>
 		public static Action<string> loader;
@@ -133,12 +133,12 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Live()
 		{
-			return objects.ToList().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>().ToList());
+			return objects.ToList().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>());
 		}
 
 		static IEnumerable<MonoBehaviour> Running()
 		{
-			return Live().ToList().Where(b => b.started && b.enabled && !b.destroyed && b.gameObject.activeInHierarchy);
+			return Live().ToList().Where(b => b.started && b.enabled && b.gameObject.activeInHierarchy);
 		}
 
 		static void Each(string message)
