@@ -59,6 +59,7 @@ public static class Program
 			case "touch":
 				Input.touches = Enumerable.Range(0, (p.Length - 1) / 3).Select(i => new Touch
 				{
+					fingerId = i,
 					position = new Vector2(float.Parse(p[3 * i + 1]), float.Parse(p[3 * i + 2])),
 					phase = Enum.Parse<TouchPhase>(p[3 * i + 3], true)
 				}).ToArray();

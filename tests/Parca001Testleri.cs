@@ -35,11 +35,13 @@ public class Parca001Testleri : Sahne
 	}
 
 	[Fact]
-	public void Gaz_ancak_ayni_yerde_birakilinca_biter()
+	public void Gaz_onu_basan_parmak_nerede_kalkarsa_biter()
 	{
 		Ac("1");
-		Oyna("touch 790 50 began", "touch 400 300 ended", "*9");
-		Assert.Equal(0.211f, Pitch, 3);
+		Oyna("touch 790 50 began", "touch 790 50 stationary 400 300 ended");
+		Assert.Equal(0.202f, Pitch, 3);
+		Oyna("touch 400 300 ended", "*9");
+		Assert.Equal(0.2f, Pitch, 3);
 	}
 
 	[Fact]
@@ -49,7 +51,7 @@ public class Parca001Testleri : Sahne
 		Oyna("touch 790 50 began", "*50", "touch 60 180 began", "touch 60 180 moved", "touch 108 180 moved", "");
 		Assert.Equal("aci : 36", Aci);
 		Assert.True(Bul("tirana").transform.eulerAngles.y > 0);
-		Oyna("touch 108 180 ended", "*10");
+		Oyna("touch 300 300 ended", "*10");
 		Assert.Equal("aci : 0", Aci);
 	}
 

@@ -25,8 +25,12 @@ public class Parca002Testleri : Sahne
 		Assert.Equal(0, Teker("backLeftWheel").brakeTorque);
 		Oyna("touch 580 50 began", "");
 		Assert.Equal(1000, Teker("FrontRightWheel").brakeTorque);
-		Oyna("touch 790 300 began", "touch 790 50 began", "");
+		Oyna("touch 790 50 began", "touch 790 300 began", "touch 790 50 began", "");
 		Assert.Equal(Ileri * -0.7f, Teker("backRightWheel").motorTorque, 3);
+		Assert.Equal(0, Teker("FrontRightWheel").motorTorque);
+		Oyna("touch 790 300 began", "touch 790 50 began", "");
+		Assert.Equal(0, Teker("backRightWheel").motorTorque);
+		Assert.Equal(Ileri, Teker("FrontRightWheel").motorTorque, 3);
 	}
 
 	[Fact]
@@ -63,7 +67,7 @@ public class Parca002Testleri : Sahne
 		Ac("level_1");
 		Oyna("touch 60 60 began", "touch 180 60 moved", "");
 		Assert.Equal(-7.5f, Teker("FrontLeftWheel").steerAngle, 3);
-		Oyna("touch 180 60 ended", "*23");
+		Oyna("touch 180 60 stationary 790 50 ended", "touch 600 60 ended", "*23");
 		Assert.Equal(-2 / 12f, Teker("FrontRightWheel").steerAngle, 3);
 	}
 

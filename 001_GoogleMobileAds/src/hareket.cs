@@ -63,6 +63,9 @@ public class hareket : MonoBehaviour
 	private bool hizdugme = false;
 	private double hiz;
 	private bool direksiyondami = false;
+	private int frenparmak;
+	private int hizparmak;
+	private int direksiyonparmak;
 	private double direksiyonaci;
 	private double deger;
 	private bool kaza = false;
@@ -208,6 +211,7 @@ public class hareket : MonoBehaviour
 										this.ilkdokunmax = touch.position.x;
 										this.ilkdokunmay = touch.position.y;
 										direksiyondami = true;
+										direksiyonparmak = touch.fingerId;
 										deger = direksiyonaci;
 									}
 								}
@@ -219,6 +223,7 @@ public class hareket : MonoBehaviour
 							if (touch.position.x > Screen.width*27/42){
 								if (touch.position.y < Screen.height/4){
 									frendugme = true;
+									frenparmak = touch.fingerId;
 								}
 							}
 						}
@@ -226,6 +231,7 @@ public class hareket : MonoBehaviour
 							if (touch.position.x < Screen.width){
 								if (touch.position.y < Screen.height/4){
 									hizdugme = true;
+									hizparmak = touch.fingerId;
 								}
 							}
 						}
@@ -445,9 +451,18 @@ public class hareket : MonoBehaviour
 						ilkkezd = false;
 					}
 					exitLoop:;
-					// Buttons release only if the finger lifts inside the same region; lifting
-					// elsewhere leaves brake or gas held.
+					// A lift inside a region, or of the finger that pressed it wherever it lifts,
+					// releases brake, gas or the wheel.
 					if(touch.phase.Equals (TouchPhase.Ended)){
+						if (touch.fingerId == frenparmak){
+							frendugme = false;
+						}
+						if (touch.fingerId == hizparmak){
+							hizdugme = false;
+						}
+						if (touch.fingerId == direksiyonparmak){
+							direksiyondami = false;
+						}
 						if (touch.position.x < Screen.width*34/42){
 							if (touch.position.x > Screen.width*27/42){
 								if (touch.position.y < Screen.height/4){
@@ -692,14 +707,15 @@ public class hareket : MonoBehaviour
 	}
 	
 	public void gerisayim(){
-		// Ticks once a second. At zero the time is up and the label is cleared; after that
-		// sayigeri keeps falling below zero but neither branch runs.
+		// Ticks once a second. At zero the time is up, the label is cleared and time stops, as
+		// the other menus stop it, so the truck no longer turns and the ticking ends.
 		sayigeri --;
 		if (sayigeri > 0) {
 			countdown.text = sayigeri.ToString ();
 		} 
 		else if (sayigeri >= 0){
 			suredoldumu = true;
+			Time.timeScale = 0;
 			countdown.text = string.Empty;
 		}
 	}

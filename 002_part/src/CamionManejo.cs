@@ -56,6 +56,9 @@ public class CamionManejo : MonoBehaviour {
 		
 		if (!palancaCambios.palancaReversa)
 		{
+			// Only the front wheels drive forward and only the back ones in reverse.
+			backLeftWheel.motorTorque = 0;
+			backRightWheel.motorTorque = 0;
 			FrontLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward * (1.0f);
 			FrontRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward * (1.0f);
 			
@@ -68,6 +71,8 @@ public class CamionManejo : MonoBehaviour {
 		
 		if (palancaCambios.palancaReversa)
 		{
+			FrontLeftWheel.motorTorque = 0;
+			FrontRightWheel.motorTorque = 0;
 			// Reverse drives the back wheels at 70% torque with the sign flipped.
 			backLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward * (-0.7f);
 			backRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward * (-0.7f);

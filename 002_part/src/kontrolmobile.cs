@@ -9,6 +9,7 @@ public Texture direksiyon;
 public float angle;
 private bool direksiyondami = false;
 private float sonaci;
+private int parmak;
 
 public virtual void  Update (){
 	
@@ -21,11 +22,12 @@ public virtual void  Update (){
 		if (touch.phase == TouchPhase.Began && touch.position.x > 0 && touch.position.x < Screen.height/2 && touch.position.y > 0 && touch.position.y < Screen.height/2)
 		{
 			direksiyondami = true;
+			parmak = touch.fingerId;
 			sonaci = aci;
 		}
-		// Only the left half of the screen counts, so fingers on the pedals neither turn nor
-		// release the wheel.
-		else if (touch.position.x < Screen.width/2)
+		// Only the finger that took the wheel counts, wherever it goes, so fingers on the pedals
+		// neither turn nor release the wheel.
+		else if (touch.fingerId == parmak)
 		{
 			if (direksiyondami && touch.phase == TouchPhase.Moved)
 			{
