@@ -94,8 +94,8 @@ public class hareket : MonoBehaviour
 		InvokeRepeating("gerisayim",1,1);
 		// sayigeri counts down and ilksayi keeps the start value; their difference is the elapsed
 		// time shown on completion.
-		sayigeri = int.Parse(countdown.text.ToString());
-		ilksayi = int.Parse(countdown.text.ToString());
+		sayigeri = int.Parse(countdown.text);
+		ilksayi = int.Parse(countdown.text);
 	}
 	
 	public void Awake(){
@@ -124,10 +124,10 @@ public class hareket : MonoBehaviour
 			// sign of the turn flips to swing it back toward the truck's heading. The turn grows
 			// with the angle between trailer and truck and with speed.
 			if (tirkiliti.transform.localEulerAngles.y >= 180) {
-				kasakiliti.transform.RotateAround (kasasilindir.transform.position, new Vector3 (0, 1, 0),
+				kasakiliti.transform.RotateAround (kasasilindir.transform.position, Vector3.up,
 				            (float)((Quaternion.Angle (kasa.transform.rotation, this.transform.rotation) * hiz) / -10));
 			} else {
-				kasakiliti.transform.RotateAround (kasasilindir.transform.position, new Vector3 (0, 1, 0),
+				kasakiliti.transform.RotateAround (kasasilindir.transform.position, Vector3.up,
 				            (float)((Quaternion.Angle (kasa.transform.rotation, this.transform.rotation) * hiz) / 10));
 			}
 		}
@@ -136,10 +136,10 @@ public class hareket : MonoBehaviour
 			// Turn per fixed step is angle times speed over 60, e.g. 360 * 0.2 / 60 = 1.2 degrees.
 			// Because hiz is negative in reverse, the same wheel angle turns the other way when
 			// backing up.
-			tirana.transform.RotateAround (silindir.transform.position, new Vector3 (0, 1, 0), (float)((direksiyonaci * hiz) / 60));
+			tirana.transform.RotateAround (silindir.transform.position, Vector3.up, (float)((direksiyonaci * hiz) / 60));
 		}
 		else if (direksiyonaci < 0) {
-			tirana.transform.RotateAround (silindir.transform.position, new Vector3 (0, 1, 0), (float)((direksiyonaci * hiz) / 60));
+			tirana.transform.RotateAround (silindir.transform.position, Vector3.up, (float)((direksiyonaci * hiz) / 60));
 		}
 		
 	}
@@ -238,7 +238,7 @@ public class hareket : MonoBehaviour
 						// True when the touch began on any of the four controls (gear, wheel,
 						// brake, gas). Only touches that begin elsewhere start a camera drag, and
 						// the starting angles of both camera rigs are stored.
-						if (!(!(touch.position.x > Screen.width*6/7) || !(touch.position.x < Screen.width) || !(touch.position.y > Screen.height/2) || !(touch.position.y < Screen.height*3/4)) || !(!(touch.position.x > 0) || !(touch.position.y < Screen.height/2) || !(touch.position.x < Screen.height/2) || !(touch.position.y > 0)) || !(!(touch.position.x < Screen.width*34/42) || !(touch.position.x > Screen.width*27/42) || !(touch.position.y < Screen.height/4)) || !(!(touch.position.x > Screen.width*6/7) || !(touch.position.x < Screen.width) || !(touch.position.y < Screen.height/4))) {
+						if ((touch.position.x > Screen.width*6/7 && touch.position.x < Screen.width && touch.position.y > Screen.height/2 && touch.position.y < Screen.height*3/4) || (touch.position.x > 0 && touch.position.y < Screen.height/2 && touch.position.x < Screen.height/2 && touch.position.y > 0) || (touch.position.x < Screen.width*34/42 && touch.position.x > Screen.width*27/42 && touch.position.y < Screen.height/4) || (touch.position.x > Screen.width*6/7 && touch.position.x < Screen.width && touch.position.y < Screen.height/4)) {
 							kamerailkdokunmami=false;
 						}
 						else {
@@ -257,7 +257,7 @@ public class hareket : MonoBehaviour
 					if(touch.phase.Equals(TouchPhase.Moved)){
 						
 						if(kamerailkdokunmami){
-							if (!(!(touch.position.x > Screen.width*6/7) || !(touch.position.x < Screen.width) || !(touch.position.y > Screen.height/2) || !(touch.position.y < Screen.height*3/4)) || !(!(touch.position.x > 0) || !(touch.position.y < Screen.height/2) || !(touch.position.x < Screen.height/2) || !(touch.position.y > 0)) || !(!(touch.position.x < Screen.width*34/42) || !(touch.position.x > Screen.width*27/42) || !(touch.position.y < Screen.height/4)) || !(!(touch.position.x > Screen.width*6/7) || !(touch.position.x < Screen.width) || !(touch.position.y < Screen.height/4))){
+							if ((touch.position.x > Screen.width*6/7 && touch.position.x < Screen.width && touch.position.y > Screen.height/2 && touch.position.y < Screen.height*3/4) || (touch.position.x > 0 && touch.position.y < Screen.height/2 && touch.position.x < Screen.height/2 && touch.position.y > 0) || (touch.position.x < Screen.width*34/42 && touch.position.x > Screen.width*27/42 && touch.position.y < Screen.height/4) || (touch.position.x > Screen.width*6/7 && touch.position.x < Screen.width && touch.position.y < Screen.height/4)){
 								
 							}
 							else {
@@ -271,54 +271,30 @@ public class hareket : MonoBehaviour
 									double d= kamerailkx + ((touch.position.x - kamerailkdokunmax) / Screen.width * 400);
 									Vector3 localEulerAngles = kamerakuresi.transform.localEulerAngles;
 									localEulerAngles.y = ( float ) d;
-									float num=(float)d;
-									Vector3 vector=localEulerAngles;
-									kamerakuresi.transform.localEulerAngles = vector;
+									kamerakuresi.transform.localEulerAngles = localEulerAngles;
 
-									Vector3 localEulerAngles14 = vector;
 									double d2 = kamerailky - (touch.position.y - kamerailkdokunmay) / Screen.height * 400;
 									
 									// Pitch is clamped to 0..70 degrees so the camera cannot pass
 									// below the ground or over the top.
 									float x = Mathf.Clamp((int)d2,0,70);
 									Quaternion rotation = sphere.transform.rotation;
-									localEulerAngles = rotation.eulerAngles;
-									float y2 = localEulerAngles.y;
-									Quaternion rotation2 = sphere.transform.rotation;
-									Vector3 eulerAngles = rotation2.eulerAngles;
-									Vector3 vector2 = new Vector3(x, y2, eulerAngles.z);
-									Quaternion rotation3 = sphere.transform.rotation;
-									Vector3 vector3 = vector2;
-									rotation3.eulerAngles = vector3;
-									Vector3 eulerAngles2 = vector3;
-									Quaternion quaternion = rotation3;
-									sphere.transform.rotation = quaternion;
-									Quaternion quaternion2 = quaternion;
+									Vector3 eulerAngles = rotation.eulerAngles;
+									rotation.eulerAngles = new Vector3(x, eulerAngles.y, eulerAngles.z);
+									sphere.transform.rotation = rotation;
 								}
 								else{
 									double d= kamerailkx1 + ((touch.position.x - kamerailkdokunmax1) / Screen.width * 400);
 									Vector3 localEulerAngles = kamerakuresi2.transform.localEulerAngles;
 									localEulerAngles.y = ( float ) d;
-									float num=(float)d;
-									Vector3 vector=localEulerAngles;
-									kamerakuresi2.transform.localEulerAngles = vector;
-									Vector3 localEulerAngles14 = vector;
+									kamerakuresi2.transform.localEulerAngles = localEulerAngles;
 									double d2 = kamerailky1 - (touch.position.y - kamerailkdokunmay1) / Screen.height * 400;
 									
 									float x = Mathf.Clamp((int)d2,0,70);
 									Quaternion rotation = sphere2.transform.rotation;
-									localEulerAngles = rotation.eulerAngles;
-									float y2 = localEulerAngles.y;
-									Quaternion rotation2 = sphere2.transform.rotation;
-									Vector3 eulerAngles = rotation2.eulerAngles;
-									Vector3 vector2 = new Vector3(x, y2, eulerAngles.z);
-									Quaternion rotation3 = sphere2.transform.rotation;
-									Vector3 vector3 = vector2;
-									rotation3.eulerAngles = vector3;
-									Vector3 eulerAngles2 = vector3;
-									Quaternion quaternion = rotation3;
-									sphere2.transform.rotation = quaternion;
-									Quaternion quaternion2 = quaternion;
+									Vector3 eulerAngles = rotation.eulerAngles;
+									rotation.eulerAngles = new Vector3(x, eulerAngles.y, eulerAngles.z);
+									sphere2.transform.rotation = rotation;
 								}
 							}
 						}
@@ -572,12 +548,12 @@ public class hareket : MonoBehaviour
 			{
 				// Assumes scene names are numbers, and loads the scene named one higher than the
 				// current one.
-				Application.LoadLevel((int.Parse(Application.loadedLevelName.ToString())+1).ToString());
+				Application.LoadLevel((int.Parse(Application.loadedLevelName)+1).ToString());
 			}
 			
 			if (GUI.Button (new Rect(width/4, (height/12)*5, width/2, height/6),"Restart Level"))
 			{
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 			}
 			if (GUI.Button (new Rect(width/4, (height/12)*8, width/2, height/6),"Main Menu"))
 			{
@@ -591,7 +567,7 @@ public class hareket : MonoBehaviour
 			GUI.Label (new Rect (width/4, height/20, width/2, height/8), "CRASHED");
 			if (GUI.Button (new Rect(width/4, height/6, width/2, height/6),"Restart Level"))
 			{
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 			}
 			
 			if (GUI.Button (new Rect(width/4, (height/12)*5, width/2, height/6),"Main Menu"))
@@ -611,7 +587,7 @@ public class hareket : MonoBehaviour
 			}
 			if(GUI.Button (new Rect(width/4,(height/12)*5,width/2,height/6),"Restart Game"))
 			{
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 				pausemi = false;
 			}
 			if(GUI.Button (new Rect(width/4,(height/12)*8,width/2,height/6),"Main Menu"))
@@ -627,7 +603,7 @@ public class hareket : MonoBehaviour
 			GUI.Box (new Rect (0, 0, width, height), string.Empty);
 			GUI.Label (new Rect (width/4, height/20, width/2, height/8), "Time is Over");
 			if (GUI.Button (new Rect (width/4, height/6, width/2, height/6),"Restart Level")) {
-				Application.LoadLevel (Application.loadedLevelName.ToString ());
+				Application.LoadLevel (Application.loadedLevelName);
 			}
 			if (GUI.Button (new Rect (width/4, (height/12) * 5, width/2, height/6), "Main Menu")) {
 				Application.LoadLevel ("Menu");
