@@ -24,8 +24,8 @@ public class UIdesign : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Rect is a struct, so each field change goes through a copy that is written back to
-		// pixelInset; assigning a field of the property directly would not compile.
+		// Rect is a struct, so the fields are set on a copy that is written back to pixelInset;
+		// assigning a field of the property directly would not compile.
 		Rect inset;
 		if (tipoBoton == Boton1.menu)
 		{
@@ -33,16 +33,10 @@ public class UIdesign : MonoBehaviour
 			// Height below also divides the width, so the button stays square whatever the aspect
 			// ratio; at 1300 wide both sides are 200.
 			inset.width = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Integer division: on a 1280-wide screen this is 640 - 320 = 320 pixels from the left
 			// edge.
 			inset.x = Screen.width / 2 - Screen.width / 4;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height / 2 - Screen.height / 4;
 			guiTexture.pixelInset = inset;
 		}
@@ -50,15 +44,9 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Screen.width / 15 truncates; at 1280 wide this gives 640 - 85 = 555.
 			inset.x = Screen.width / 2 - Screen.width / 15;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height / 2 - Screen.height / 4;
 			guiTexture.pixelInset = inset;
 		}
@@ -66,14 +54,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 6.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = Screen.width / 2 + Screen.width / 9;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height / 2 - Screen.height / 4;
 			guiTexture.pixelInset = inset;
 		}
@@ -81,14 +63,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 1.7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.height / 1.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = Screen.width / 2 - Screen.width / 3.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height / 5f;
 			guiTexture.pixelInset = inset;
 		}
@@ -96,14 +72,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 3.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 11f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = Screen.width / 2 - Screen.width / 7.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height / 2 + Screen.height / 25f;
 			guiTexture.pixelInset = inset;
 		}
@@ -111,16 +81,10 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 8.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// The right edge lands at width - width/6.7 + width/8.5, about 3% of the width inside
 			// the screen; at 1280 wide x is about 1089 and the width about 151.
 			inset.x = Screen.width - Screen.width / 6.7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Screen.height / 1f equals Screen.height, so y is always 0 and the pedal sits on the
 			// bottom edge.
 			inset.y = Screen.height - Screen.height / 1f;
@@ -130,14 +94,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 8.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = Screen.width - Screen.width / 3.2f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = Screen.height - Screen.height / 1f;
 			guiTexture.pixelInset = inset;
 		}
@@ -145,16 +103,10 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 6.7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Width and x use the same divisor, so this button ends exactly at the right screen
 			// edge.
 			inset.x = Screen.width - Screen.width / 6.7f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// At 720 high this is 720 - 423.5 = about 296 pixels up, above the pedals.
 			inset.y = Screen.height - Screen.height / 1.7f;
 			guiTexture.pixelInset = inset;
@@ -163,16 +115,10 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 10f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 12f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Negative offsets shift the texture left of and below its transform position, so the
 			// placement depends on where that transform sits.
 			inset.x = -Screen.width / 34f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.y = -Screen.height / 14f;
 			guiTexture.pixelInset = inset;
 		}
@@ -180,14 +126,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 12.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 12.5f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = 2;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Uses width for the vertical offset so the gap matches the button's width-based size;
 			// at 1280 by 720 y is about 613 and the button's top is about 11 pixels below the
 			// screen top.
@@ -198,14 +138,8 @@ public class UIdesign : MonoBehaviour
 		{
 			inset = guiTexture.pixelInset;
 			inset.width = Screen.width / 12f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.height = Screen.width / 12f;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			inset.x = 2;
-			guiTexture.pixelInset = inset;
-			inset = guiTexture.pixelInset;
 			// Placed lower than the pause button, a little over two thirds of the way up the
 			// screen; x is a fixed 2 pixels.
 			inset.y = Screen.height - Screen.height / 3.5f;
