@@ -9,7 +9,7 @@ public virtual void  Update (){
 	if((Application.platform == RuntimePlatform.Android) || (Application.platform == RuntimePlatform.IPhonePlayer))
 	{
 		
-		int i= 0; Touch[] touchArray = Input.touches; int touchArrayCount = touchArray.Length; while(  i < touchArrayCount ) { Touch touch = touchArray[ i ];
+		foreach (Touch touch in Input.touches)
 		{
 			// Only a touch beginning on this texture loads "main_menu"; off mobile a left click on
 			// it does the same.
@@ -18,7 +18,6 @@ public virtual void  Update (){
 				Application.LoadLevel("main_menu");
 			}
 		}
-		 ++i; }
 	}
 	else
 	{

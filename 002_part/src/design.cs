@@ -26,7 +26,7 @@ public virtual void  Update (){
 		
 		// Only touches in the Began phase count, so a finger held on the button toggles once, not
 		// every frame.
-		int i= 0; Touch[] touchArray = Input.touches; int touchArrayCount = touchArray.Length; while(  i < touchArrayCount ) { Touch touch = touchArray[ i ];
+		foreach (Touch touch in Input.touches)
 		{
 			if (this.guiTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began)
 			{
@@ -46,7 +46,6 @@ public virtual void  Update (){
 				}
 			}
 		}
-		 ++i; }
 	}
 	else
 	{

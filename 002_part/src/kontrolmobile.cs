@@ -16,7 +16,7 @@ public virtual void  Update (){
 	// The wheel is the square of side height/2 in the bottom-left corner, as in hareket, and turns
 	// about its centre.
 	float merkez = Screen.height/4;
-	int i= 0; Touch[] touchArray = Input.touches; int touchArrayCount = touchArray.Length; while(  i < touchArrayCount ) { Touch touch = touchArray[ i ];
+	foreach (Touch touch in Input.touches)
 	{
 		float aci = Mathf.Atan2(touch.position.y - merkez, touch.position.x - merkez) * 180 / 3.1415927f;
 		if (touch.phase == TouchPhase.Began && touch.position.x > 0 && touch.position.x < Screen.height/2 && touch.position.y > 0 && touch.position.y < Screen.height/2)
@@ -47,7 +47,6 @@ public virtual void  Update (){
 			}
 		}
 	}
-	 ++i; }
 	// Let go, it returns by 4 degrees a frame as hareket's wheel does.
 	if (direksiyondami == false) {
 		if (angle < -3) {
