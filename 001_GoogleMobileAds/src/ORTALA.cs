@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ORTALA : MonoBehaviour
 {
-    public UnityEngine.GUITexture texture;
+    public GUITexture texture;
     public ORTALA()
     {
     }
@@ -13,6 +13,6 @@ public class ORTALA : MonoBehaviour
     {
         // Recomputed every frame so the image follows screen size changes, sitting 70 pixels below
         // the top edge.
-        this.texture.guiTexture.pixelInset = new Rect(Screen.width / 2 - this.texture.pixelInset.width / 2f, (float)(Screen.height - 70), 310f, 50f);
+        this.texture.guiTexture.pixelInset = new Rect(Screen.width / 2 - this.texture.pixelInset.width / 2f, Screen.height - 70, 310f, 50f);
     }
 }

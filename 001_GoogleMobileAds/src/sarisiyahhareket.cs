@@ -4,11 +4,11 @@ using UnityEngine;
 [Serializable]
 public class sarisiyahhareket : MonoBehaviour
 {
-    public UnityEngine.GameObject cisim;
+    public GameObject cisim;
 
     private bool yon;
     
-    public UnityEngine.GameObject anacisim;
+    public GameObject anacisim;
 
     private int rotationy;
 
@@ -53,11 +53,11 @@ public class sarisiyahhareket : MonoBehaviour
             {
             // The axis is horizontal and set by the parent's yaw read once in Start, turning at 10
             // degrees per second about cisim.
-            base.transform.RotateAround(this.cisim.transform.position, new Vector3(Mathf.Sin((float) this.rotationy* 3.1415927f / 180f), 0f, Mathf.Cos((float) this.rotationy * 3.1415927f / 180f)), 10f * Time.deltaTime);
+            base.transform.RotateAround(this.cisim.transform.position, new Vector3(Mathf.Sin(this.rotationy * Mathf.PI / 180f), 0f, Mathf.Cos(this.rotationy * Mathf.PI / 180f)), 10f * Time.deltaTime);
             }
             else
             {
-                base.transform.RotateAround(this.cisim.transform.position, new Vector3(Mathf.Sin(rotationy *  3.1415927f/ 180f), 0f, Mathf.Cos((float)this.rotationy * 3.1415927f / 180f)), -10f * Time.deltaTime);
+                base.transform.RotateAround(this.cisim.transform.position, new Vector3(Mathf.Sin(this.rotationy * Mathf.PI / 180f), 0f, Mathf.Cos(this.rotationy * Mathf.PI / 180f)), -10f * Time.deltaTime);
             }
         }
         

@@ -6,7 +6,7 @@ public class tirkasasi : MonoBehaviour
 {
     private hareket script;
 
-    public UnityEngine.GameObject tir;
+    public GameObject tir;
     public tirkasasi()
     {
     }

@@ -44,7 +44,7 @@ public virtual void  Update (){
 	if(timeleft<=0.0)
 	{
 		// display two fractional digits
-		guiText.text = string.Empty +(accum/frames).ToString("f2");
+		guiText.text = (accum/frames).ToString("f2");
 		timeleft = updateInterval;
 		accum = 0.0f;
 		frames = 0;

@@ -18,7 +18,7 @@ public virtual void  Update (){
 	float merkez = Screen.height/4;
 	foreach (Touch touch in Input.touches)
 	{
-		float aci = Mathf.Atan2(touch.position.y - merkez, touch.position.x - merkez) * 180 / 3.1415927f;
+		float aci = Mathf.Atan2(touch.position.y - merkez, touch.position.x - merkez) * 180 / Mathf.PI;
 		if (touch.phase == TouchPhase.Began && touch.position.x > 0 && touch.position.x < Screen.height/2 && touch.position.y > 0 && touch.position.y < Screen.height/2)
 		{
 			direksiyondami = true;

@@ -116,6 +116,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = MathF.PI;
+
 		public static float Sin(float f) { return MathF.Sin(f); }
 		public static float Cos(float f) { return MathF.Cos(f); }
 		public static float Atan2(float y, float x) { return MathF.Atan2(y, x); }
